@@ -63,7 +63,7 @@ namespace DrawMethod_TLJy
             // Rotation happens about the origin before the move, so the outline turns about its
             // own local origin, not about the insertion point.
             CCreateObject.ObjectTransform_Z(ulong1, ra + rb - Math.PI / 2);//绕Z轴旋转
-            CCreateObject.ObjectMove(ulong1, new Mrx.Plugin.Point(), new Mrx.Plugin.Point(x, y, z));//移动 
+            CCreateObject.ObjectMove(ulong1, new Point(), new Point(x, y, z));//移动 
             foreach (var i in s)
             {
                 Tools.AddXData(ulong1, i.Key, i.Value);//添加扩展数据
