@@ -59,21 +59,21 @@ namespace DrawMethod_TLJy
                  new Point(W1+PJW2, 0, 3-H1-PJH2),
                  new Point(W1, 0, 3-H1),
             };
-            ulong ulong1 = CCreateObject.CreatePline(ref points[0], points.Length, true);//绘制多段线
+            ulong plineId = CCreateObject.CreatePline(ref points[0], points.Length, true);//绘制多段线
             // Rotation happens about the origin before the move, so the outline turns about its
             // own local origin, not about the insertion point.
-            CCreateObject.ObjectTransform_Z(ulong1, ra + rb - Math.PI / 2);//绕Z轴旋转
-            CCreateObject.ObjectMove(ulong1, new Point(), new Point(x, y, z));//移动 
+            CCreateObject.ObjectTransform_Z(plineId, ra + rb - Math.PI / 2);//绕Z轴旋转
+            CCreateObject.ObjectMove(plineId, new Point(), new Point(x, y, z));//移动 
             foreach (var i in s)
             {
-                Tools.AddXData(ulong1, i.Key, i.Value);//添加扩展数据
+                Tools.AddXData(plineId, i.Key, i.Value);//添加扩展数据
             }
             foreach (var i in d)
             {
-                Tools.AddXData(ulong1, i.Key, i.Value.ToString());//添加扩展数据
+                Tools.AddXData(plineId, i.Key, i.Value.ToString());//添加扩展数据
             }         
             
-            tempIds.Add(ulong1);
+            tempIds.Add(plineId);
 
            
         }
